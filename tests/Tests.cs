@@ -38,6 +38,9 @@ public class Tests
         Answer(2000);
         var error = Assert.Throws<WebException>(() => new CTWebClientNotCached(100).DownloadString(url));
         Assert.Equal(WebExceptionStatus.Timeout, error.Status);
+
+        Answer(2000);
+        Assert.Throws<WebException>(() => new Crosstales.Common.Util.CTWebClient(100, 20).DownloadString(url));
     }
 
     [Fact]

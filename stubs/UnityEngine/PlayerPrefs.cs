@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    /// <summary>Keeps the values in memory; Save has nothing to write.</summary>
+    /// <summary>Keeps the values in memory.</summary>
     public static class PlayerPrefs
     {
         private static readonly Dictionary<string, int> values = new Dictionary<string, int>();

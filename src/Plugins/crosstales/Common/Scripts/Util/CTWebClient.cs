@@ -21,6 +21,7 @@ namespace Crosstales.Common.Util
         protected override WebRequest GetWebRequest(Uri uri)
         {
             WebRequest request = base.GetWebRequest(uri);
+            request.Timeout = Timeout;
 
             if (request is HttpWebRequest httpRequest)
             {
