@@ -23,8 +23,7 @@ namespace Crosstales.OnlineCheck.Util
             if (request != null)
             {
                 request.Timeout = this.Timeout;
-                HttpRequestCachePolicy noCachePolicy = new HttpRequestCachePolicy(HttpRequestCacheLevel.NoCacheNoStore);
-                request.CachePolicy = noCachePolicy;
+                request.CachePolicy = new HttpRequestCachePolicy(HttpRequestCacheLevel.NoCacheNoStore);
             }
 
             return request;
